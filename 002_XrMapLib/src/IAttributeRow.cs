@@ -39,3 +39,10 @@ public interface IAttributeRow
 	[DispId(5)]
 	void Unload();
 }
+
+[ComImport]
+[Guid("96665A96-FEEA-44FC-B704-B233CAAFB96C")]
+[CoClass(typeof(AttributeRowClass))]
+public interface AttributeRow : IAttributeRow
+{
+}

@@ -19,3 +19,10 @@ public interface IAttributeTable
 	[return: MarshalAs(UnmanagedType.Interface)]
 	AttributeRow GetRow([In] int FID);
 }
+
+[ComImport]
+[Guid("5AF8649E-51EB-4088-AD83-C472C23D585A")]
+[CoClass(typeof(AttributeTableClass))]
+public interface AttributeTable : IAttributeTable
+{
+}

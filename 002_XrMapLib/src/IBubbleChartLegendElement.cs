@@ -26,3 +26,10 @@ public interface IBubbleChartLegendElement
 	[DispId(6)]
 	void SetChartLayer([In][MarshalAs(UnmanagedType.Interface)] ChartLayer pLayer);
 }
+
+[ComImport]
+[Guid("7A40D14F-AC77-4938-847A-F56B80CD1499")]
+[CoClass(typeof(BubbleChartLegendElementClass))]
+public interface BubbleChartLegendElement : IBubbleChartLegendElement
+{
+}

@@ -26,3 +26,10 @@ public interface IChartLayer
 	[DispId(3)]
 	void Rebuild();
 }
+
+[ComImport]
+[Guid("EE1E3708-290F-4609-8384-C78371DB4E35")]
+[CoClass(typeof(ChartLayerClass))]
+public interface ChartLayer : IChartLayer
+{
+}

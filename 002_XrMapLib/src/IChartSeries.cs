@@ -15,3 +15,10 @@ public interface IChartSeries
 	[DispId(2)]
 	void Add([In][MarshalAs(UnmanagedType.BStr)] string Alias, [In][MarshalAs(UnmanagedType.Interface)] FillSymbol pFillSymbol, [In][MarshalAs(UnmanagedType.Interface)] LineSymbol pLineSymbol);
 }
+
+[ComImport]
+[Guid("E1488FBB-CCF7-424B-BCE1-8495F0179881")]
+[CoClass(typeof(ChartSeriesClass))]
+public interface ChartSeries : IChartSeries
+{
+}

@@ -24,3 +24,10 @@ public interface ICircleGraphicElement
 	[DispId(5)]
 	void SetCenter([In] double X, [In] double Y);
 }
+
+[ComImport]
+[Guid("7EEB8AE6-C173-4C5A-88C0-D73632469429")]
+[CoClass(typeof(CircleGraphicElementClass))]
+public interface CircleGraphicElement : ICircleGraphicElement
+{
+}

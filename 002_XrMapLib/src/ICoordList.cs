@@ -27,3 +27,10 @@ public interface ICoordList
 	[return: MarshalAs(UnmanagedType.Interface)]
 	Coord Get([In] int Index);
 }
+
+[ComImport]
+[Guid("1E52951E-769A-4375-93D3-DD44053ABEB8")]
+[CoClass(typeof(CoordListClass))]
+public interface CoordList : ICoordList
+{
+}

@@ -24,3 +24,10 @@ public interface ICoordListCollection
 	[return: MarshalAs(UnmanagedType.Interface)]
 	CoordList Get([In] int Index);
 }
+
+[ComImport]
+[Guid("B639E862-2163-4ED9-85D6-7E59F75229C0")]
+[CoClass(typeof(CoordListCollectionClass))]
+public interface CoordListCollection : ICoordListCollection
+{
+}

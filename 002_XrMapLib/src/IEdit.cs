@@ -124,3 +124,10 @@ public interface IEdit
 	[DispId(22)]
 	bool AddRow([In] int FID, [In][MarshalAs(UnmanagedType.Interface)] GraphicElement pGeometry);
 }
+
+[ComImport]
+[Guid("FE999670-9FE6-422A-8254-1E3187253F31")]
+[CoClass(typeof(EditClass))]
+public interface Edit : IEdit
+{
+}

@@ -20,3 +20,10 @@ public interface IEllipseGraphicElement
 	[DispId(2)]
 	void SetCenter([In] double X, [In] double Y);
 }
+
+[ComImport]
+[Guid("6008184B-D1F5-4AED-A10B-792E046A3D03")]
+[CoClass(typeof(EllipseGraphicElementClass))]
+public interface EllipseGraphicElement : IEllipseGraphicElement
+{
+}

@@ -35,3 +35,10 @@ public interface IEsriShpFileHandler
 	[DispId(4)]
 	void Close();
 }
+
+[ComImport]
+[Guid("29BADC7F-4DC2-4409-81EC-FAABFB20FABB")]
+[CoClass(typeof(EsriShpFileHandlerClass))]
+public interface EsriShpFileHandler : IEsriShpFileHandler
+{
+}

@@ -27,3 +27,10 @@ public interface IExtension
 	[DispId(6)]
 	void WaitForComplete();
 }
+
+[ComImport]
+[Guid("A2A99614-364D-4AD9-A9C7-A280D675C10D")]
+[CoClass(typeof(ExtensionClass))]
+public interface Extension : IExtension
+{
+}

@@ -760,6 +760,48 @@ namespace XrMapLib
         [DispIdAttribute(43)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void UpdateSync();
+        
+        /// <summary>
+        /// The control's events, added and removed through _IXrMapControlEvents_Event's provider.
+        /// </summary>
+        public virtual extern event _IXrMapControlEvents_OnLayerConnectionErrorEventHandler OnLayerConnectionError;
+        public virtual extern event _IXrMapControlEvents_OnLayerConnectionCompletedEventHandler OnLayerConnectionCompleted;
+
+        public virtual extern event _IXrMapControlEvents_OnMapDrawCompletedEventHandler OnMapDrawCompleted;
+
+        public virtual extern event _IXrMapControlEvents_OnMouseMoveEventHandler OnMouseMove;
+
+        public virtual extern event _IXrMapControlEvents_OnLButtonDownEventHandler OnLButtonDown;
+
+        public virtual extern event _IXrMapControlEvents_OnLButtonUpEventHandler OnLButtonUp;
+
+        public virtual extern event _IXrMapControlEvents_OnExtensionCompletedEventHandler OnExtensionCompleted;
+
+        public virtual extern event _IXrMapControlEvents_OnEditSelectionChangedEventHandler OnEditSelectionChanged;
+
+        public virtual extern event _IXrMapControlEvents_OnEditSelectionChangingEventHandler OnEditSelectionChanging;
+
+        public virtual extern event _IXrMapControlEvents_OnEditBeforeDeleteRowsEventHandler OnEditBeforeDeleteRows;
+
+        public virtual extern event _IXrMapControlEvents_OnEditAddedRowEventHandler OnEditAddedRow;
+
+        public virtual extern event _IXrMapControlEvents_OnEditDeletedRowsEventHandler OnEditDeletedRows;
+
+        public virtual extern event _IXrMapControlEvents_OnEditModifiedRowsEventHandler OnEditModifiedRows;
+
+        public virtual extern event _IXrMapControlEvents_OnBeforeMapDrawingEventHandler OnBeforeMapDrawing;
+
+        public virtual extern event _IXrMapControlEvents_OnCustomDrawEventHandler OnCustomDraw;
+
+        public virtual extern event _IXrMapControlEvents_OnRButtonDownEventHandler OnRButtonDown;
+
+        public virtual extern event _IXrMapControlEvents_OnRButtonUpEventHandler OnRButtonUp;
+
+        public virtual extern event _IXrMapControlEvents_OnLButtonDoubleClickEventHandler OnLButtonDoubleClick;
+
+        public virtual extern event _IXrMapControlEvents_OnRButtonDoubleClickEventHandler OnRButtonDoubleClick;
+
+        public virtual extern event _IXrMapControlEvents_OnMouseWheelEventHandler OnMouseWheel;
     }
     
     /// <summary>

@@ -1,0 +1,8 @@
+#!/usr/bin/env bash
+# Builds both assemblies, the stand-ins and the tests, then runs the tests under Mono.
+set -eo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build XrMapLib.sln -v q -nologo
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+mono "$runner" tests/bin/Debug/net48/XrMapLib.Tests.dll -noshadow
