@@ -20,6 +20,7 @@ namespace XrMapLib.Stubs
             lock (table)
             {
                 Add<ValueListClass>(table, () => new ValueListStandIn());
+                Add<XrClass>(table, () => new MapControlStandIn());
             }
         }
 

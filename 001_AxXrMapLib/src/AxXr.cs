@@ -28,7 +28,7 @@ namespace AxXrMapLib {
         
         public event System.EventHandler OnMapDrawCompleted;
         
-        public event _IXrMapControlEvents_OnMouseMoveEventHandler OnMouseMove;
+        public new event _IXrMapControlEvents_OnMouseMoveEventHandler OnMouseMove;
         
         public event _IXrMapControlEvents_OnLButtonDownEventHandler OnLButtonDown;
         
@@ -60,7 +60,7 @@ namespace AxXrMapLib {
         
         public event _IXrMapControlEvents_OnRButtonDoubleClickEventHandler OnRButtonDoubleClick;
         
-        public event _IXrMapControlEvents_OnMouseWheelEventHandler OnMouseWheel;
+        public new event _IXrMapControlEvents_OnMouseWheelEventHandler OnMouseWheel;
         
         public virtual void CtlUpdate() {
             if ((this.ocx == null)) {
