@@ -33,8 +33,7 @@ namespace XrMapLib.Stubs
         public string LicenseFileName, LicenseEMail;
 
         /// <summary>The stand-in behind a control created through the registry.</summary>
-        public static MapControlStandIn Of(object control) =>
-            (MapControlStandIn)Marshal.GetObjectForIUnknown(Marshal.GetIUnknownForObject(control));
+        public static MapControlStandIn Of(object control) => StandInRegistry.Of<MapControlStandIn>(control);
 
         private double MinX => centerX - width * upp / 2;
         private double MaxY => centerY + height * upp / 2;

@@ -21,6 +21,38 @@ namespace XrMapLib.Stubs
             {
                 Add<ValueListClass>(table, () => new ValueListStandIn());
                 Add<XrClass>(table, () => new MapControlStandIn());
+                Add<ValueListCollectionClass>(table, () => new ValueListCollectionStandIn());
+                Add<CoordListClass>(table, () => new CoordListStandIn());
+                Add<CoordListCollectionClass>(table, () => new CoordListCollectionStandIn());
+                Add<PointGraphicElementClass>(table, () => new PointGraphicElementStandIn());
+                Add<PolylineGraphicElementClass>(table, () => new PolylineGraphicElementStandIn());
+                Add<PolygonGraphicElementClass>(table, () => new PolygonGraphicElementStandIn());
+                Add<CircleGraphicElementClass>(table, () => new CircleGraphicElementStandIn());
+                Add<EllipseGraphicElementClass>(table, () => new CircleGraphicElementStandIn());
+                Add<RectangleGraphicElementClass>(table, () => new RectangleGraphicElementStandIn());
+                Add<GraphicLayerClass>(table, () => new GraphicLayerStandIn());
+                Add<SpatialOperatorClass>(table, () => new SpatialOperatorStandIn());
+                Add<ToolClass>(table, () => new ToolStandIn());
+                Add<ProjectionClass>(table, () => new ProjectionStandIn());
+                Add<FieldSetDefineClass>(table, () => new FieldSetDefineStandIn());
+            }
+        }
+
+        /// <summary>
+        /// The stand-in behind an object: the object itself, or the stand-in that a COM wrapper
+        /// (an object made by `new FooClass()`) points to.
+        /// </summary>
+        public static T Of<T>(object value) where T : class
+        {
+            if (value == null || value is T standIn) return value as T;
+            IntPtr unknown = Marshal.GetIUnknownForObject(value);
+            try
+            {
+                return (T)Marshal.GetObjectForIUnknown(unknown);
+            }
+            finally
+            {
+                Marshal.Release(unknown);
             }
         }
 

@@ -20,3 +20,16 @@ namespace XrMapLib.Stubs
         public string GetValueAsString(int Index) => Values[Index];
     }
 }
+
+namespace XrMapLib.Stubs
+{
+    [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
+    public class ValueListCollectionStandIn : ValueListCollection
+    {
+        private readonly List<ValueList> lists = new List<ValueList>();
+
+        public void AddValueList(ValueList Values) => lists.Add(Values);
+        public void Clear() => lists.Clear();
+        public ValueList GetValueList(int Index) => lists[Index];
+    }
+}
