@@ -27,6 +27,7 @@ namespace XrMapLib.Stubs
         public string Name;
         public List<Field> Fields = new List<Field>();
         public SortedDictionary<int, Row> Rows = new SortedDictionary<int, Row>();
+        public SortedSet<int> Selected = new SortedSet<int>();
     }
 
     public static class Engine
@@ -39,6 +40,14 @@ namespace XrMapLib.Stubs
 
         /// <summary>The control last created: it reports the engine's events.</summary>
         public static MapControlStandIn Control;
+
+        /// <summary>Selects rows of the target layer, as a click on the map in edit mode would.</summary>
+        public static void Select(params int[] fids)
+        {
+            Control?.Fire(s => s.OnEditSelectionChanging());
+            Target.Selected = new SortedSet<int>(fids.Where(Target.Rows.ContainsKey));
+            Control?.Fire(s => s.OnEditSelectionChanged());
+        }
 
         /// <summary>Adds an empty layer with the given fields, as a map document would.</summary>
         public static Layer AddLayer(string name, params Field[] fields)

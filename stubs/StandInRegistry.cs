@@ -35,6 +35,33 @@ namespace XrMapLib.Stubs
                 Add<ToolClass>(table, () => new ToolStandIn());
                 Add<ProjectionClass>(table, () => new ProjectionStandIn());
                 Add<FieldSetDefineClass>(table, () => new FieldSetDefineStandIn());
+                Add<EditClass>(table, () => new EditStandIn());
+                Add<AttributeTableClass>(table, () => new AttributeTableStandIn());
+                Add<AttributeRowClass>(table, () => new AttributeRowStandIn());
+                Add<ShapeTableClass>(table, () => new ShapeTableStandIn());
+                Add<ShapeRowClass>(table, () => new ShapeRowStandIn());
+                Add<FieldSetClass>(table, () => new FieldSetStandIn());
+                Add<ShapeMapLayerClass>(table, () => new ShapeMapLayerStandIn());
+                Add<LegendsClass>(table, () => new LegendsStandIn());
+                Add<LegendClass>(table, () => new LegendStandIn());
+                Add<TextLegendElementClass>(table, () => new TextLegendElementStandIn());
+                Add<SolidColorFillBoxLegendElementClass>(table, () => new SolidColorFillBoxLegendElementStandIn());
+                Add<HorizontalBarLegendElementClass>(table, () => new HorizontalBarLegendElementStandIn());
+                Add<VerticalBarLegendElementClass>(table, () => new VerticalBarLegendElementStandIn());
+                Add<HorizontalLayoutLegendElementClass>(table, () => new HorizontalLayoutLegendElementStandIn());
+                Add<VerticalLayoutLegendElementClass>(table, () => new VerticalLayoutLegendElementStandIn());
+                Add<PieChartLegendElementClass>(table, () => new ChartLegendElementStandIn());
+                Add<BubbleChartLegendElementClass>(table, () => new ChartLegendElementStandIn());
+                Add<ChartLayerClass>(table, () => new ChartLayerStandIn());
+                Add<ChartSeriesClass>(table, () => new ChartSeriesStandIn());
+                Add<GridCellsClass>(table, () => new GridCellsStandIn());
+                Add<GridCellColorTableClass>(table, () => new GridCellColorTableStandIn());
+                Add<ResourcesClass>(table, () => new ResourcesStandIn());
+                Add<ShapeResourceClass>(table, () => new ShapeResourceStandIn());
+                Add<ExtensionsClass>(table, () => new ExtensionsStandIn());
+                Add<ExtensionClass>(table, () => new ExtensionStandIn());
+                Add<XrExtensionClass>(table, () => new XrExtensionStandIn());
+                Add<ExtentClass>(table, () => new ExtentStandIn());
             }
         }
 
