@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using XrMapLib;
 using XrMapLib.Stubs;
 using Xunit;
@@ -58,5 +59,51 @@ public class ControlTests
         provider.Dispose();
         map.Refresh();
         Assert.Equal(2, drawn);
+    }
+
+    [Fact]
+    public void Provider_SameHandlerTwiceNeedsTwoRemovesAndUnknownRemovesDoNothing()
+    {
+        var map = new XrClass();
+        var control = MapControlStandIn.Of(map);
+        var provider = new _IXrMapControlEvents_EventProvider(map);
+        _IXrMapControlEvents_Event events = provider;
+        int calls = 0;
+        _IXrMapControlEvents_OnEditAddedRowEventHandler onAdded = fid => calls += fid;
+        events.OnEditDeletedRows -= () => calls = -1;
+        events.OnEditAddedRow += onAdded;
+        events.OnEditAddedRow += onAdded;
+        control.Fire(s => s.OnEditAddedRow(1));
+        Assert.Equal(2, calls);
+        events.OnEditAddedRow -= onAdded;
+        events.OnEditDeletedRows -= () => calls = -1;
+        control.Fire(s => s.OnEditAddedRow(10));
+        Assert.Equal(12, calls);
+        events.OnEditAddedRow -= onAdded;
+        control.Fire(s => s.OnEditAddedRow(100));
+        Assert.Equal(12, calls);
+        provider.Dispose();
+    }
+
+    [Fact]
+    public void GeneratedEnumsMatchTheirNamedTwins()
+    {
+        var twins = new[]
+        {
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0001), typeof(XrLayerTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0002), typeof(XrPositionTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0003), typeof(XrMapViewModeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0004), typeof(XrLineStyleEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0005), typeof(XrFieldTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0006), typeof(XrShapeTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0007), typeof(XrGeometryTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0008), typeof(XrChartTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0009), typeof(XrBubbleChartDrawTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0010), typeof(XrPieChartDrawTypeEnum)),
+            (typeof(__MIDL___MIDL_itf_XrMap_0000_0000_0011), typeof(XrShapeMapThemeTypeEnum)),
+        };
+        foreach (var (generated, named) in twins)
+            Assert.Equal(Enum.GetNames(named).Select(n => n + "=" + (int)Enum.Parse(named, n)),
+                         Enum.GetNames(generated).Select(n => n + "=" + (int)Enum.Parse(generated, n)));
     }
 }
