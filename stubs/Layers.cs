@@ -82,7 +82,7 @@ namespace XrMapLib.Stubs
             if (Engine.Target == null || !Engine.Target.Rows.TryGetValue(FID, out var row)
                 || FieldIndex < 0 || FieldIndex >= row.Values.Count) return false;
             Change();
-            Engine.Target.Rows[FID].Values[FieldIndex] = Value;
+            row.Values[FieldIndex] = Value;
             Fire(s => s.OnEditModifiedRows());
             return true;
         }
