@@ -280,12 +280,7 @@ namespace XrMapLib.Stubs
             using (var writer = Shapefile.OpenWrite(FileName, options))
             {
                 foreach (var row in layer.Rows.Values)
-                {
-                    writer.Geometry = row.Geometry;
-                    for (int i = 0; i < layer.Fields.Count; i++)
-                        writer.Fields[layer.Fields[i].Name].Value = EsriShpFileHandlerStandIn.ValueOf(layer.Fields[i], row.Values[i]);
-                    writer.Write();
-                }
+                    EsriShpFileHandlerStandIn.WriteFeature(writer, layer.Fields, row.Geometry, row.Values);
             }
             return true;
         }

@@ -166,24 +166,23 @@ namespace XrMapLib.Stubs
             LicenseEMail = eMail;
         }
 
-        private static List<string[]> Addresses()
-        {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(MapControlStandIn).Assembly.Location), "addresses.csv");
-            return File.ReadAllLines(file).Skip(1).Select(l => l.Split(';')).ToList();
-        }
+        /// <summary>addresses.csv beside this assembly, read once: x, y, address, road address.</summary>
+        private static readonly Lazy<List<string[]>> Addresses = new Lazy<List<string[]>>(() =>
+            File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(MapControlStandIn).Assembly.Location), "addresses.csv"))
+                .Skip(1).Select(l => l.Split(';')).ToList());
 
         private static double Number(string text) => double.Parse(text, CultureInfo.InvariantCulture);
 
         public Coord Geocode(string Address)
         {
-            var found = Addresses().FirstOrDefault(a => string.Equals(a[2], Address, StringComparison.OrdinalIgnoreCase)
+            var found = Addresses.Value.FirstOrDefault(a => string.Equals(a[2], Address, StringComparison.OrdinalIgnoreCase)
                                                         || string.Equals(a[3], Address, StringComparison.OrdinalIgnoreCase));
             return found == null ? null : new CoordStandIn(Number(found[0]), Number(found[1]));
         }
 
         public string ReverseGeocode(Coord Position, bool bRoadAddress)
         {
-            var nearest = Addresses().OrderBy(a => Math.Pow(Number(a[0]) - Position.X, 2) + Math.Pow(Number(a[1]) - Position.Y, 2)).First();
+            var nearest = Addresses.Value.OrderBy(a => Math.Pow(Number(a[0]) - Position.X, 2) + Math.Pow(Number(a[1]) - Position.Y, 2)).First();
             return bRoadAddress ? nearest[3] : nearest[2];
         }
 

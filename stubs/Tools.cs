@@ -95,7 +95,7 @@ namespace XrMapLib.Stubs
             : (DbfField)new DbfNumericInt32Field(field.Name, field.Width);
 
         /// <summary>A string value of a field as the value its dbf column takes.</summary>
-        internal static object ValueOf(Field field, string value) =>
+        private static object ValueOf(Field field, string value) =>
             field.Type == XrFieldTypeEnum.XrString ? value
             : field.Type == XrFieldTypeEnum.XrDouble || field.Type == XrFieldTypeEnum.XrFloat ? double.Parse(value, CultureInfo.InvariantCulture)
             : (object)int.Parse(value, CultureInfo.InvariantCulture);
@@ -105,10 +105,16 @@ namespace XrMapLib.Stubs
             var values = StandInRegistry.Of<ValueListStandIn>(attributes).Values;
             if (writer == null || geometry == null || values.Count != fields.Count) return false;
             if (Shapefile.GetShapeType(geometry) != EsriType(shapeType)) return false;
+            WriteFeature(writer, fields, geometry, values);
+            return true;
+        }
+
+        /// <summary>Writes one feature: its geometry and its string values as the fields' dbf values.</summary>
+        internal static void WriteFeature(ShapefileWriter writer, List<Field> fields, Geometry geometry, List<string> values)
+        {
             writer.Geometry = geometry;
             for (int i = 0; i < fields.Count; i++) writer.Fields[fields[i].Name].Value = ValueOf(fields[i], values[i]);
             writer.Write();
-            return true;
         }
 
         public bool AddPoint(double X, double Y, ValueList Attributes) =>
