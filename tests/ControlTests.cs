@@ -59,6 +59,11 @@ public class ControlTests
         provider.Dispose();
         map.Refresh();
         Assert.Equal(2, drawn);
+        events.OnMapDrawCompleted -= onDrawn;
+        events.OnMapDrawCompleted += onDrawn;
+        map.Refresh();
+        Assert.Equal(3, drawn);
+        provider.Dispose();
     }
 
     [Fact]

@@ -126,8 +126,9 @@ internal sealed partial class _IXrMapControlEvents_EventProvider
 
 	/// <summary>
 	/// Called by Dispose: unadvises every sink helper still connected, by its cookie, and releases
-	/// the connection point, under the same lock as the add and remove methods. Failures are
-	/// swallowed, since Dispose must not throw.
+	/// the connection point, under the same lock as the add and remove methods. Both fields are
+	/// cleared, as by the last remove, so a later add calls Init again and a later remove does
+	/// nothing. Failures are swallowed, since Dispose must not throw.
 	/// </summary>
 #pragma warning disable 465
 	public void Finalize()
@@ -146,6 +147,8 @@ internal sealed partial class _IXrMapControlEvents_EventProvider
 					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 				}
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
 			}
 		}
 		catch (Exception)
