@@ -1,5 +1,6 @@
 // Stand-ins for the native engine's resources: image and shape resources kept by name, in the
 // order they were added, with an iterator over them.
+using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
@@ -42,7 +43,7 @@ namespace XrMapLib.Stubs
         public bool NextIteratorForImage(ResourceIterator pIter)
         {
             var iterator = StandInRegistry.Of<ResourceIteratorStandIn>(pIter);
-            int next = items.FindIndex(iterator.Position + 1, i => i.Value is string);
+            int next = items.FindIndex(Math.Min(iterator.Position + 1, items.Count), i => i.Value is string);
             iterator.Position = next < 0 ? items.Count : next;
             iterator.Name = next < 0 ? null : items[next].Key;
             return next >= 0;

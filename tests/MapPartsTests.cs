@@ -97,6 +97,7 @@ public class MapPartsTests
         int images = 0;
         while (resources.NextIteratorForImage(iterator)) images++;
         Assert.Equal(2, images);
+        Assert.False(resources.NextIteratorForImage(iterator));
         Assert.NotNull(resources.GetResource("marks"));
         resources.RemoveResource("north");
         Assert.Null(resources.GetResource("north"));
