@@ -121,7 +121,7 @@ namespace XrMapLib.Stubs
         }
 
         public SpatialOperator ToSpatialOperator() => new SpatialOperatorStandIn(Geometry?.Copy());
-        public bool FromSpatialOperator(SpatialOperator pGeometry) => Set(StandInRegistry.Of<SpatialOperatorStandIn>(pGeometry).Geometry?.Copy());
+        public virtual bool FromSpatialOperator(SpatialOperator pGeometry) => Set(StandInRegistry.Of<SpatialOperatorStandIn>(pGeometry).Geometry?.Copy());
 
         /// <summary>In place of the native element's pointer: a number that identifies this element.</summary>
         public int GetElementAsRawType() => RuntimeHelpers.GetHashCode(this);
@@ -177,6 +177,15 @@ namespace XrMapLib.Stubs
             lower = lowerLeft;
             upper = upperRight;
             Set(Engine.Factory.ToGeometry(new Envelope(lower, upper)));
+        }
+
+        /// <summary>Takes the operator's polygon, and its bounding box as the two corners.</summary>
+        public override bool FromSpatialOperator(SpatialOperator pGeometry)
+        {
+            if (!base.FromSpatialOperator(pGeometry)) return false;
+            lower = new Coordinate(Geometry.EnvelopeInternal.MinX, Geometry.EnvelopeInternal.MinY);
+            upper = new Coordinate(Geometry.EnvelopeInternal.MaxX, Geometry.EnvelopeInternal.MaxY);
+            return true;
         }
 
         public Coord GetLeftLowerCorner() => new CoordStandIn(lower.X, lower.Y);

@@ -98,6 +98,9 @@ public class GeometryTests
         Assert.True(overlap.Within(area));
         Assert.True(((GraphicElement)square).FromSpatialOperator(area.Union(at.Buffer(2, 8))));
         Assert.False(((GraphicElement)point).FromSpatialOperator(area));
+        RectangleGraphicElement box = new RectangleGraphicElement();
+        Assert.True(((GraphicElement)box).FromSpatialOperator(area));
+        Assert.Equal(10, box.GetRightUpperCorner().Y);
     }
 
     [Fact]
