@@ -8,7 +8,7 @@ public class AxXrTests
     public AxXrTests() => StandInRegistry.Register();
 
     [Fact]
-    public void Job1_SitedAxXrAnswersFromTheControl()
+    public void SitedAxXrAnswersFromTheControl()
     {
         var ax = new AxXr();
         Assert.Throws<AxHost.InvalidActiveXStateException>(() => ax.ZoomInFix());
@@ -23,7 +23,7 @@ public class AxXrTests
     }
 
     [Fact]
-    public void Job2_ControlEventsReachTheAxXrHandlers()
+    public void ControlEventsReachTheAxXrHandlers()
     {
         var ax = new AxXr();
         var control = AxContainerStandIn.Site(ax);

@@ -10,7 +10,7 @@ public class ControlTests
     public ControlTests() => StandInRegistry.Register();
 
     [Fact]
-    public void Job3_XrClassAnswersFromItsView()
+    public void XrClassAnswersFromItsView()
     {
         Xr map = new Xr();
         Assert.True(map.SetMapImageSize(400, 300));
@@ -32,7 +32,7 @@ public class ControlTests
     }
 
     [Fact]
-    public void Job4_EventsThroughTheProviderReachTheirHandlersUntilRemoved()
+    public void EventsThroughTheProviderReachTheirHandlersUntilRemoved()
     {
         var map = new XrClass();
         var control = MapControlStandIn.Of(map);

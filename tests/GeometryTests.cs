@@ -25,7 +25,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job5_ValueListsReadBackByIndexWhateverAddStored()
+    public void ValueListsReadBackByIndexWhateverAddStored()
     {
         ValueList list = new ValueList();
         list.AddValueByString("12");
@@ -42,7 +42,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job6_CoordinateListsAndCollections()
+    public void CoordinateListsAndCollections()
     {
         var parts = Parts(Coords(1, 2, 3, 4), Coords(5, 6));
         Assert.Equal(4, parts.Get(0).Get(1).Y);
@@ -52,7 +52,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job7_ElementsSetReadBackAndHeldByFid()
+    public void ElementsSetReadBackAndHeldByFid()
     {
         PolylineGraphicElement line = new PolylineGraphicElement();
         Assert.False(line.SetPolylineList(Parts(Coords(0, 0))));
@@ -79,7 +79,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job8_PolygonBufferedAndTestedAgainstAPoint()
+    public void PolygonBufferedAndTestedAgainstAPoint()
     {
         PolygonGraphicElement square = new PolygonGraphicElement();
         Assert.True(square.SetPolygonList(Parts(Coords(0, 0, 10, 0, 10, 10, 0, 10), Coords(4, 4, 6, 4, 6, 6, 4, 6))));
@@ -104,7 +104,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job9_ProjectionShiftsByTheDatumParametersSet()
+    public void ProjectionShiftsByTheDatumParametersSet()
     {
         Projection projection = new Tool().CreateProjection();
         Coord coord = Coords(100, 200).Get(0);
@@ -120,7 +120,7 @@ public class GeometryTests
     }
 
     [Fact]
-    public void Job10_ShapefileWrittenWithFieldsAndPoints()
+    public void ShapefileWrittenWithFieldsAndPoints()
     {
         FieldSetDefine fields = new FieldSetDefine();
         Assert.True(fields.AddStringField("NAME", 20));

@@ -34,7 +34,7 @@ public class LayerTests
     }
 
     [Fact]
-    public void Job11_RowsReadByAttributeFieldAndShape()
+    public void RowsReadByAttributeFieldAndShape()
     {
         Edit edit = new Edit();
         Assert.True(edit.SetTargetLayer("parcels"));
@@ -57,7 +57,7 @@ public class LayerTests
     }
 
     [Fact]
-    public void Job12_EditingRaisesEventsAndUndoes()
+    public void EditingRaisesEventsAndUndoes()
     {
         var map = new XrClass();
         _IXrMapControlEvents_Event events = new _IXrMapControlEvents_EventProvider(map);
@@ -98,7 +98,7 @@ public class LayerTests
     }
 
     [Fact]
-    public void Job17_ShapeMapLayerThemesAndSave()
+    public void ShapeMapLayerThemesAndSave()
     {
         Assert.False(new ShapeMapLayer().IsReference());
         Edit edit = new Edit();

@@ -19,7 +19,7 @@ public class MapPartsTests
     }
 
     [Fact]
-    public void Job13_LegendsHoldElementsLaidOut()
+    public void LegendsHoldElementsLaidOut()
     {
         Legends legends = new Legends();
         Assert.True(legends.AddLegend("main", XrPositionTypeEnum.XrBottomRight));
@@ -44,7 +44,7 @@ public class MapPartsTests
     }
 
     [Fact]
-    public void Job14_ChartLayerKeepsItsDefineAndRows()
+    public void ChartLayerKeepsItsDefineAndRows()
     {
         ChartSeries series = new ChartSeries();
         series.Add("Wheat", null, null);
@@ -65,7 +65,7 @@ public class MapPartsTests
     }
 
     [Fact]
-    public void Job15_GridCellsFromArrayAndNormalized()
+    public void GridCellsFromArrayAndNormalized()
     {
         GridCells grid = new GridCells();
         Assert.False(grid.SetValuesByDoubleArray(new[] { 1.0, 2.0, 3.0 }, 2, 2));
@@ -83,7 +83,7 @@ public class MapPartsTests
     }
 
     [Fact]
-    public void Job16_ResourcesLookedUpIteratedAndRemoved()
+    public void ResourcesLookedUpIteratedAndRemoved()
     {
         Resources resources = new Resources();
         Assert.True(resources.AddImageResource("north", "north.png"));
@@ -107,7 +107,7 @@ public class MapPartsTests
     }
 
     [Fact]
-    public void Job18_ExtensionsRunAgainstTheMapAndReportCompletion()
+    public void ExtensionsRunAgainstTheMapAndReportCompletion()
     {
         XrExtension direct = new XrExtension();
         direct.SetParameters("radius=5");
