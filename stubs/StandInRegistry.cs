@@ -71,7 +71,7 @@ namespace XrMapLib.Stubs
         /// </summary>
         public static T Of<T>(object value) where T : class
         {
-            if (value == null || value is T standIn) return value as T;
+            if (value == null || value is T) return value as T;
             IntPtr unknown = Marshal.GetIUnknownForObject(value);
             try
             {

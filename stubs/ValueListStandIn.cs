@@ -19,10 +19,7 @@ namespace XrMapLib.Stubs
         public int GetValueAsInteger(int Index) => (int)Math.Round(GetValueAsFloat(Index));
         public string GetValueAsString(int Index) => Values[Index];
     }
-}
 
-namespace XrMapLib.Stubs
-{
     [ComVisible(true), ClassInterface(ClassInterfaceType.None)]
     public class ValueListCollectionStandIn : ValueListCollection
     {

@@ -31,7 +31,7 @@ internal sealed partial class _IXrMapControlEvents_EventProvider : IDisposable, 
 		// A failing HRESULT from this call surfaces as an exception. tmp then stays null, and
 		// neither field below is assigned, so the next add simply tries Init again.
 		m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+		m_ConnectionPoint = tmp;
 		// The list is created only after a connection point was found, which keeps both fields
 		// non-null together.
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
